@@ -11,7 +11,7 @@ namespace UpdateCropSettings
     {
         RegistryKey regKey;
         RegistryKey regKey2;
-        byte n;
+        decimal n;
 
         private Label lblTestVideoCrop;
         private TextBox txtTestVideoCrop;
@@ -32,7 +32,7 @@ namespace UpdateCropSettings
             regKey = Registry.CurrentUser;
             regKey = regKey.CreateSubKey(@"Software\MES\VideoDevice");
 
-           if (Byte.TryParse(regKey.GetValue("VRTCropFactor", "0").ToString(),out n))
+           if (Decimal.TryParse(regKey.GetValue("VRTCropFactor", "0").ToString(),out n))
             {
                 txtTestVideoCrop.Text = regKey.GetValue("VRTCropFactor", "0").ToString();
             }
@@ -42,7 +42,7 @@ namespace UpdateCropSettings
             }
 
 
-            if (Byte.TryParse(regKey.GetValue("VRTCropFactorQC", "0").ToString(), out n))
+            if (Decimal.TryParse(regKey.GetValue("VRTCropFactorQC", "0").ToString(), out n))
             {
                 txtQCVideoCrop.Text = regKey.GetValue("VRTCropFactorQC", "0").ToString();
             }

@@ -85,17 +85,18 @@ namespace UpdateCropSettings.Tests
         }
 
         [Fact]
-        public void ShowsStoredRatiosAndZeroForWhatIsNotAByte()
+        public void ShowsStoredRatiosAndZeroForWhatIsNotANumber()
         {
-            using (CropSettings form = Open("7", "abc", "0"))
+            string ratio = "12" + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + "5";
+            using (CropSettings form = Open(ratio, "abc", "0"))
             {
-                Assert.Equal("7", form.Controls["txtTestVideoCrop"].Text);
+                Assert.Equal(ratio, form.Controls["txtTestVideoCrop"].Text);
                 Assert.Equal("0", form.Controls["txtQCVideoCrop"].Text);
                 Assert.False(((CheckBox)form.Controls["chkCoaf"]).Checked);
             }
             using (CropSettings form = Open("256", "9", null))
             {
-                Assert.Equal("0", form.Controls["txtTestVideoCrop"].Text);
+                Assert.Equal("256", form.Controls["txtTestVideoCrop"].Text);
                 Assert.Equal("9", form.Controls["txtQCVideoCrop"].Text);
                 Assert.True(((CheckBox)form.Controls["chkCoaf"]).Checked);
             }
